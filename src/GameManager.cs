@@ -408,7 +408,7 @@ public class GameManager : MonoBehaviour
 	}
 	
 	void delayIt(){
-                		EnemyAI_LC.isBloodDraw = false;
+                		SoldierAI.isBloodDraw = false;
                 	}
 
 	void OnGUI () 

@@ -8,6 +8,7 @@ using UnityEngine;
 [Serializable]
 public class MouseLock : MonoBehaviour
 {
+    public enum RotationAxes { MouseXAndY, MouseX, MouseY }
     public RotationAxes axes;
     public float sensitivityX;
     public float sensitivityY;

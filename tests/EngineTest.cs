@@ -1,4 +1,5 @@
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -18,5 +19,22 @@ public abstract class EngineTest
     protected static T Add<T>(string name) where T : Component
     {
         return new GameObject(name, typeof(T)).GetComponent<T>();
+    }
+
+    // Gives each GameObject field of the script an object of its own, named after the field.
+    protected static void Fill(Component script, bool active)
+    {
+        foreach (FieldInfo f in script.GetType().GetFields())
+            if (f.FieldType == typeof(GameObject))
+            {
+                var o = new GameObject(f.Name);
+                o.SetActive(active);
+                f.SetValue(script, o);
+            }
+    }
+
+    protected static GameObject Field(Component script, string name)
+    {
+        return (GameObject)script.GetType().GetField(name).GetValue(script);
     }
 }

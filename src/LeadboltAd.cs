@@ -9,6 +9,7 @@ public class LeadboltAd : MonoBehaviour
 {
     public virtual void Start()
     {
+        loadDisplayAd();
     }
 
     public virtual void Update()

@@ -137,10 +137,11 @@ public class Menu : MonoBehaviour {
 			PlayerPrefs.SetString("SoundOn","True");
 			PlayerPrefs.Save();
 		}
+		LoadMyResources();
 	}
 	public virtual void onModuleFailedEvent()
 	{
-		loadDisplayAd();
+		LeadboltAd.loadDisplayAd();
 	}
 	public virtual void loadDisplayAd()
 	{

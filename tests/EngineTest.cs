@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -9,11 +10,40 @@ using Xunit;
 // Each test starts on a fresh engine stand-in with an empty scene and PlayerPrefs of its own.
 public abstract class EngineTest
 {
+    protected static readonly string Prefs = Path.Combine(Path.GetTempPath(), "game-tests-prefs.txt");
+
     protected EngineTest()
     {
-        string prefs = Path.Combine(Path.GetTempPath(), "game-tests-prefs.txt");
-        File.Delete(prefs);
-        Host.Reset(prefs);
+        File.Delete(Prefs);
+        Host.Reset(Prefs);
+    }
+
+    // The example's scene, as the game starts it, after its first frame.
+    protected static void Play(int scene)
+    {
+        Scenes.Register();
+        Host.Load(scene);
+        Host.Frame();
+    }
+
+    // A tap in one frame, then the frame that shows what it did.
+    protected static void Tap(float x, float y)
+    {
+        Host.Tap(x, y);
+        Host.Frame();
+        Host.Frame();
+    }
+
+    // Taps the middle of the button that the last frame drew with this text or texture.
+    protected static void Press(string text)
+    {
+        Rect r = Host.drawn.Last(d => d.kind == "button" && d.text == text).rect;
+        Tap(r.x + r.width / 2, r.y + r.height / 2);
+    }
+
+    protected static bool Shows(string text)
+    {
+        return Host.drawn.Any(d => d.text == text);
     }
 
     protected static T Add<T>(string name) where T : Component
@@ -21,7 +51,7 @@ public abstract class EngineTest
         return new GameObject(name, typeof(T)).GetComponent<T>();
     }
 
-    // Gives each GameObject field of the script an object of its own, named after the field.
+    // Gives each GameObject and Texture field of the script one of its own, named after the field.
     protected static void Fill(Component script, bool active)
     {
         foreach (FieldInfo f in script.GetType().GetFields())
@@ -31,6 +61,8 @@ public abstract class EngineTest
                 o.SetActive(active);
                 f.SetValue(script, o);
             }
+            else if (f.FieldType == typeof(Texture))
+                f.SetValue(script, Scenes.Blank(f.Name));
     }
 
     protected static GameObject Field(Component script, string name)

@@ -312,7 +312,7 @@ public class GameManager : MonoBehaviour
 
     void LateUpdate () 
    {
-     if (m_LastFrameShot == Time.frameCount)
+     if (m_LastFrameShot == Time.frameCount - 1)
        muzzleFlash.enabled = true;
      else
        muzzleFlash.enabled = false;

@@ -51,18 +51,17 @@ public abstract class EngineTest
         return new GameObject(name, typeof(T)).GetComponent<T>();
     }
 
-    // Gives each GameObject and Texture field of the script one of its own, named after the field.
+    // Gives each GameObject field of the script an object of its own, named after the field, and
+    // fills the rest as the example fills the inspector's fields.
     protected static void Fill(Component script, bool active)
     {
-        foreach (FieldInfo f in script.GetType().GetFields())
-            if (f.FieldType == typeof(GameObject))
-            {
-                var o = new GameObject(f.Name);
-                o.SetActive(active);
-                f.SetValue(script, o);
-            }
-            else if (f.FieldType == typeof(Texture))
-                f.SetValue(script, Scenes.Blank(f.Name));
+        foreach (FieldInfo f in script.GetType().GetFields().Where(f => f.FieldType == typeof(GameObject)))
+        {
+            var o = new GameObject(f.Name);
+            o.SetActive(active);
+            f.SetValue(script, o);
+        }
+        Scenes.Inspect(script);
     }
 
     protected static GameObject Field(Component script, string name)

@@ -167,11 +167,16 @@ public class LevelStartTests : EngineTest
         Host.Run(1.55f);
         Assert.True(drop.marine.activeSelf && drop.marine.animation.IsPlaying("Jump_Up0"));
         Assert.Equal(15, drop.marine.rigidbody.drag);
-        Host.Run(2);
+        // The marine falls, far slower than free fall's 19 m/s after 1.9 s, and slower again under the chute.
+        Host.Run(1.9f);
+        float falling = drop.marine.rigidbody.velocity.y;
+        Assert.InRange(falling, -1, -0.1f);
+        Host.Run(0.1f);
         Assert.True(drop.Parachute.activeSelf);
         Assert.Equal(25, drop.marine.rigidbody.drag);
         Assert.True(drop.CameraPlayer.activeSelf);
         Host.Run(1.5f);
+        Assert.InRange(drop.marine.rigidbody.velocity.y, falling * 0.7f, -0.1f);
         Assert.False(drop.CameraPlayer.activeSelf);
         Assert.True(drop.CameraParachute.activeSelf);
         Host.Run(2);

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -43,5 +44,20 @@ public class StartTests : EngineTest
         float tim = GameManager.tim;
         Host.Run(1);
         Assert.Equal(tim, GameManager.tim);
+    }
+
+    [Fact]
+    public void ExamplePlaysTheReadmeSample()
+    {
+        TextWriter console = Console.Out;
+        var output = new StringWriter();
+        Console.SetOut(output);
+        Console.SetIn(new StringReader("tap 400 240\ntap 620 370\nwait 8\ntap 1190 570\nwait 1\ntap 50 35\ndance\n"));
+        Program.Main();
+        Console.SetOut(console);
+        Assert.Contains("* loaded scene 1", output.ToString());
+        Assert.Contains("label 1 at (896, 22, 7, 36)", output.ToString());
+        Assert.Contains("texture bg_pause at (0, 0, 1280, 720)", output.ToString());
+        Assert.Contains("unknown command: dance", output.ToString());
     }
 }

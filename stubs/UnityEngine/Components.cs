@@ -200,7 +200,8 @@ namespace UnityEngine
         public string name;
         public WrapMode wrapMode;
         public int layer;
-        public float speed = 1, length = 1, time;
+        public float speed = 1, length = 1;
+        internal float time;
         internal bool playing;
     }
 

@@ -31,7 +31,6 @@ namespace UnityEngine
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.N - b.N); }
         public static Vector3 operator -(Vector3 a) { return new Vector3(-a.N); }
         public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.N * d); }
-        public static Vector3 operator *(float d, Vector3 a) { return a * d; }
         public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.N / d); }
 
         public static float Distance(Vector3 a, Vector3 b)
@@ -67,7 +66,6 @@ namespace UnityEngine
 
         public float magnitude { get { return MathF.Sqrt(x * x + y * y); } }
 
-        public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
         public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
         public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
         public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }

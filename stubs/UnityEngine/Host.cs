@@ -23,6 +23,7 @@ namespace UnityEngine
             Time.time = 0;
             Time.timeScale = AudioListener.volume = 1;
             Input.acceleration = Input.mousePosition = Vector3.zero;
+            ClearInput();
             drawn.Clear();
             played.Clear();
             reports.Clear();
@@ -50,6 +51,11 @@ namespace UnityEngine
         public static void Frame()
         {
             PlayerLoop.Frame(1f / framesPerSecond);
+            ClearInput();
+        }
+
+        static void ClearInput()
+        {
             Input.keys.Clear();
             Input.axes.Clear();
             Input.touches = new Touch[0];

@@ -300,14 +300,21 @@ public class LevelPlayTests : EngineTest
         Assert.True(effect.activeSelf);
     }
 
+    // A soldier as a scene holds it: collider, rigidbody without gravity, animation, audio, its script.
+    static T Soldier<T>(string name, Vector3 position) where T : MonoBehaviour
+    {
+        var soldier = new GameObject(name, typeof(CapsuleCollider), typeof(Rigidbody), typeof(Animation), typeof(AudioSource), typeof(T));
+        soldier.rigidbody.useGravity = false;
+        soldier.transform.position = position;
+        T ai = soldier.GetComponent<T>();
+        Scenes.Inspect(ai);
+        return ai;
+    }
+
     static StairSoldierAI StairSoldier(float x)
     {
-        var soldier = new GameObject("StairSoldier", typeof(CapsuleCollider), typeof(Rigidbody), typeof(Animation), typeof(StairSoldierAI));
-        soldier.rigidbody.useGravity = false;
-        soldier.transform.position = new Vector3(x, -2, -5);
-        var ai = soldier.GetComponent<StairSoldierAI>();
-        Scenes.Inspect(ai);
-        ai.model = ai.posGo = soldier.transform;
+        var ai = Soldier<StairSoldierAI>("StairSoldier", new Vector3(x, -2, -5));
+        ai.model = ai.posGo = ai.transform;
         ai.flame = new GameObject("Flame");
         (ai.player = new GameObject("StairTop").transform).position = new Vector3(x, 1, -3);
         (ai.player2 = new GameObject("Landing").transform).position = new Vector3(x, -1.2f, -1);
@@ -339,17 +346,14 @@ public class LevelPlayTests : EngineTest
     public void HeliSoldierWalksUpAndAttacksEveryFrame()
     {
         Play(1);
-        var soldier = new GameObject("HeliSoldier", typeof(CapsuleCollider), typeof(Rigidbody), typeof(Animation), typeof(HeliSoldierAttackAI));
-        soldier.rigidbody.useGravity = false;
-        soldier.transform.position = new Vector3(-6, 0, 0);
-        var ai = soldier.GetComponent<HeliSoldierAttackAI>();
-        Scenes.Inspect(ai);
+        var ai = Soldier<HeliSoldierAttackAI>("HeliSoldier", new Vector3(-6, 0, 0));
+        Transform soldier = ai.transform;
         ai.player = Game.transform;
-        ai.model = ai.posGo = soldier.transform;
+        ai.model = ai.posGo = soldier;
         ai.flame = new GameObject("Flame");
         ai.attackDist = 2;
         Host.Run(5.5f);
-        Assert.Equal(-2, soldier.transform.position.x, 1);
+        Assert.Equal(-2, soldier.position.x, 1);
         float health = GameManager.MAX_HEALTH;
         Host.Frame();
         Assert.Equal(health - 0.08f, GameManager.MAX_HEALTH, 3);
@@ -363,11 +367,8 @@ public class LevelPlayTests : EngineTest
         var gun = new GameObject("Marine_Troop_RocketGun");
         new GameObject("Rocket", typeof(TrailRenderer), typeof(RocketCollision)).transform.parent = gun.transform;
         Object.Instantiate(gun, Vector3.zero, Quaternion.identity);
-        var soldier = new GameObject("MRG_Troop_RS", typeof(CapsuleCollider), typeof(Rigidbody), typeof(Animation), typeof(AudioSource), typeof(RocketSoldierAI));
-        soldier.rigidbody.useGravity = false;
-        soldier.transform.position = new Vector3(20, 0, 0);
-        var ai = soldier.GetComponent<RocketSoldierAI>();
-        Scenes.Inspect(ai);
+        var ai = Soldier<RocketSoldierAI>("MRG_Troop_RS", new Vector3(20, 0, 0));
+        GameObject soldier = ai.gameObject;
         ai.player = Game.transform;
         ai.model = soldier.transform;
         ai.rocketPostion = soldier;

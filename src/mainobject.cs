@@ -102,6 +102,7 @@ if(GUI.Button(new Rect(SW*0.5f,SH*0.6f,SH* 0.4f,SH* 0.6f), Playbutton,mySkin.cus
 		
 		if(GUI.Button(new Rect(SW*0.6f,SH*0.9f,SH* 0.15f,SH* 0.196f), Downbutton,mySkin.customStyles[0])){
 		
+		Name_Mission2.SetActive(false);
 		LevelOneCamera.SetActive(true);
 	LevelTwoCamera.SetActive(false);
 	LevelThreeCamera.SetActive(false);

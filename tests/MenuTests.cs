@@ -144,6 +144,7 @@ public class MenuTests : EngineTest
         Press("downbutton");
         Press("downbutton");
         Assert.True(screens.LevelOneCamera.activeSelf);
+        Assert.False(screens.Name_Mission2.activeSelf);
         Press("latest-button");
         Assert.Equal(1, Application.loadedLevel);
     }

@@ -240,6 +240,7 @@ public class GameManager : MonoBehaviour
        // continue from the previous level's total.
        if (Application.loadedLevel == 1)
                 score = 0;
+       bestScore = PlayerPrefs.GetInt("bestScore");
 
     muzzleFlash.enabled = false;
     // rectFire is tested against Input.mousePosition and touch positions, which count y from the
@@ -440,8 +441,7 @@ public class GameManager : MonoBehaviour
  					
  					
  					// The check runs on every GUI pass after death, but writes and saves only when
- 					// the score beats the static bestScore. The header displays the stored pref,
- 					// not the field.
+ 					// the score beats bestScore, which Start takes from the stored pref the header displays.
  					if(GameManager.score > bestScore)
  					{
  					 bestScore = GameManager.score;

@@ -205,9 +205,9 @@ public class LevelPlayTests : EngineTest
     }
 
     [Fact]
-    public void DeathSavesABeatenBestScoreAndShowsTheGameOverScreen()
+    public void DeathSavesOnlyABeatenBestScoreAndShowsTheGameOverScreen()
     {
-        GameManager.bestScore = 3;
+        PlayerPrefs.SetInt("bestScore", 3);
         Play(1);
         GameManager.score = 5;
         GameManager.MAX_HEALTH = 0;
@@ -218,6 +218,13 @@ public class LevelPlayTests : EngineTest
         Assert.False(Game.Player_Gun.activeSelf || Game.Script.enabled);
         Tap(563, 461);
         Assert.Equal(0, Application.loadedLevel);
+        GameManager.bestScore = 0;
+        PlayerPrefs.SetInt("bestScore", 40);
+        Play(1);
+        GameManager.score = 35;
+        GameManager.MAX_HEALTH = 0;
+        Host.Frame();
+        Assert.Equal(40, PlayerPrefs.GetInt("bestScore"));
     }
 
     [Theory]

@@ -41,8 +41,15 @@ public class SoldierAI : MonoBehaviour
     public virtual System.Collections.IEnumerator Start()
     {   
         FireEfect.SetActive(false);
-        // When isPlayeAttack is true at start, this loop never ends, so the speed, wrap mode and
-        // sound setup below never run for this instance.
+        isBloodDraw = false;
+        this.tempspeed = this.localSpeed;
+        // Move loops while walking; attack plays once per Attack call.
+        this.model.animation[this.moveAnim.name].wrapMode = WrapMode.Loop;
+        this.model.animation[this.attackAnim.name].wrapMode = WrapMode.Once;
+        // Enemy fire sound starts muted and is unmuted three seconds later by EnemySound.
+        Invoke("EnemySound", 3);
+        GameObject.Find("EnemyFireSound").audio.mute = true;
+        // When isPlayeAttack is true at start, this loop never ends and the fire effect keeps blinking.
         if(GameManager.isPlayeAttack==true)
         {   while(true)
            {
@@ -54,14 +61,6 @@ public class SoldierAI : MonoBehaviour
 
            }
         }
-        isBloodDraw = false;
-        this.tempspeed = this.localSpeed;
-        // Move loops while walking; attack plays once per Attack call.
-        this.model.animation[this.moveAnim.name].wrapMode = WrapMode.Loop;
-        this.model.animation[this.attackAnim.name].wrapMode = WrapMode.Once;
-        // Enemy fire sound starts muted and is unmuted three seconds later by EnemySound.
-        Invoke("EnemySound", 3);
-        GameObject.Find("EnemyFireSound").audio.mute = true;
     }
     public virtual void Update()
     {

@@ -295,16 +295,22 @@ public class LevelPlayTests : EngineTest
     }
 
     [Fact]
-    public void SoldierStartedAfterThePlayerFiredBlinksItsFireEffect()
+    public void SoldierStartedAfterThePlayerFiredBlinksItsFireEffectAndWalksUp()
     {
         GameManager.isPlayeAttack = true;
         Play(1);
         GameObject effect = GameObject.Find("FireEffect");
+        Transform soldier = GameObject.Find("Soldier").transform;
         Assert.True(effect.activeSelf);
         Host.Run(0.75f);
         Assert.False(effect.activeSelf);
         Host.Run(0.7f);
         Assert.True(effect.activeSelf);
+        Host.Run(10);
+        float z = soldier.position.z;
+        Host.Run(1);
+        Assert.Equal(z, soldier.position.z);
+        Assert.InRange(Vector3.Distance(soldier.position, GameObject.Find("Player").transform.position), 1.9f, 2);
     }
 
     // A soldier as a scene holds it: collider, rigidbody without gravity, animation, audio, its script.

@@ -380,11 +380,7 @@ public class LevelPlayTests : EngineTest
         var gun = new GameObject("Marine_Troop_RocketGun");
         new GameObject("Rocket", typeof(TrailRenderer), typeof(RocketCollision)).transform.parent = gun.transform;
         Object.Instantiate(gun, Vector3.zero, Quaternion.identity);
-        var ai = Soldier<RocketSoldierAI>("MRG_Troop_RS", new Vector3(20, 0, 0));
-        GameObject soldier = ai.gameObject;
-        ai.player = Game.transform;
-        ai.model = soldier.transform;
-        ai.rocketPostion = soldier;
+        GameObject soldier = RocketSoldier(20);
         while (GameManager.MAX_HEALTH == 1000)
             Host.Frame();
         Assert.True(Vector3.Distance(soldier.transform.position, Vector3.zero) <= 5);
@@ -408,5 +404,19 @@ public class LevelPlayTests : EngineTest
         Assert.Equal(998, GameManager.MAX_HEALTH);
         Host.Frame();
         Assert.Equal(997, GameManager.MAX_HEALTH);
+        // A second soldier adds a Rigidbody to the template rocket again; Unity refuses it, so this rocket flies level too.
+        RocketSoldier(-40);
+        Host.Run(5.5f);
+        Assert.Equal(996, GameManager.MAX_HEALTH);
+        Assert.True(RocketSoldierAI.isRocketFire);
+    }
+
+    static GameObject RocketSoldier(float x)
+    {
+        var ai = Soldier<RocketSoldierAI>("MRG_Troop_RS", new Vector3(x, 0, 0));
+        ai.player = Game.transform;
+        ai.model = ai.transform;
+        ai.rocketPostion = ai.gameObject;
+        return ai.gameObject;
     }
 }

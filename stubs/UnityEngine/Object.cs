@@ -91,6 +91,9 @@ namespace UnityEngine
 
         public Component AddComponent(Type componentType)
         {
+            // As in Unity, an object holds at most one Rigidbody.
+            if (componentType == typeof(Rigidbody) && rigidbody)
+                return null;
             var c = (Component)Activator.CreateInstance(componentType);
             c.gameObject = this;
             components.Add(c);

@@ -161,11 +161,12 @@ public class GameManager : MonoBehaviour
 	public GameObject radarobject1 ;
 	
 	/// <summary>
-	/// The screen size is captured when the component is created, and every GUI rect is a fraction
-	/// of it. Most sizes use SH on both axes so buttons keep their proportions on any aspect ratio.
+	/// The screen size is captured in Start (Screen may not be read in a field initializer), and
+	/// every GUI rect is a fraction of it. Most sizes use SH on both axes so buttons keep their
+	/// proportions on any aspect ratio.
 	/// </summary>
-	private float SW = Screen.width;
-	private float SH = Screen.height;
+	private float SW;
+	private float SH;
   
 	public GUISkin guiSkin;
 	public Texture texsnipperPointer;
@@ -224,6 +225,8 @@ public class GameManager : MonoBehaviour
   public Rigidbody GOPos ;
   
 	void  Start (){
+    SW = Screen.width;
+    SH = Screen.height;
     isSnipper = false;
     // These flags are reset for each scene. OnDeath, the pause button and the first success screen
     // set them to 1 once per scene through the Deat_Ad, Pause_Ad and Level_clear guards.

@@ -96,16 +96,17 @@ public class Menu : MonoBehaviour {
 		
 	public Menu()
 	{
+	}
+	 
+	public virtual void Start()
+	{	
+		// Screen may not be read in the constructor, so the sizes are cached here.
 		SW = Screen.width;
 		SH = Screen.height;
 		
 		// Square corner rect whose side is 25.6% of screen height, anchored bottom-left. At 720 px
 		// high it is about 184 px square at y = 535.7.
 		rectTryMe = new Rect(0, Screen.height-(Screen.height*0.256f), Screen.height*0.256f, Screen.height*0.256f);
-	}
-	 
-	public virtual void Start()
-	{	
 		// Level-1 camera rig and first helicopter camera are switched on at start, and again by
 		// every page arrow, so the menu backdrop always shows that view.
 		cameraswitchinglevel1.SetActive(true);

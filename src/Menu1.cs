@@ -44,16 +44,9 @@ public Texture closeBtn;
 
 public Texture Setting_Btn;
 
-	/// <summary>
-	/// Screen size is captured here for SW/SH. Some buttons use these values, while others read
-	/// Screen on every call.
-	/// </summary>
-	public Menu1 (){SW = Screen.width; SH = Screen.height;istexTryMe = true;
+	public Menu1 (){istexTryMe = true;
 
 		closeDialog = true;
-		
-		rectTryMe  = new Rect(0,Screen.height - Screen.height*0.256f,
-			Screen.height*0.256f,Screen.height*0.256f);
 	}
 
 
@@ -65,7 +58,11 @@ public Texture Setting_Btn;
 	/// the first run starts with audio on. timeScale is reset in case an earlier scene changed it.
 	/// </summary>
 	public void Start(){
-		
+		// Screen size is captured here for SW/SH (Screen may not be read in a constructor). Some
+		// buttons use these values, while others read Screen on every call.
+		SW = Screen.width; SH = Screen.height;
+		rectTryMe  = new Rect(0,Screen.height - Screen.height*0.256f,
+			Screen.height*0.256f,Screen.height*0.256f);
 
 		//initializing
 		Time.timeScale = 1;

@@ -86,12 +86,11 @@ public class MenuScene : MonoBehaviour
 			
 		
 	/// <summary>
-	/// SW and SH hold the screen size at construction, so they do not follow later resizes.
+	/// SW and SH hold the screen size at Start (Screen may not be read in a constructor), so they
+	/// do not follow later resizes.
 	/// </summary>
 	public MenuScene ()
 	{
-		SW = Screen.width;
-		SH = Screen.height;
 	}
 
 			
@@ -108,6 +107,8 @@ public class MenuScene : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
+		SW = Screen.width;
+		SH = Screen.height;
 		cong.SetActive (false);
 		CameraSwitchingLevelOne.SetActive (true);
 		CameraSwitchingLevelTwo.SetActive (false);

@@ -31,10 +31,6 @@ public class MouseLock : MonoBehaviour
         this.minimumY = -20.0f;
         this.maximumY = 20.0f;
 
-        // Screen is read in the constructor, so the rectangle uses the size at creation; at 1000
-        // px wide it covers x below 850.
-        this.rectRotate = new Rect(0, 0, Screen.width - Screen.width * 0.15f, Screen.height);
-
     }
     public virtual void Update()
     {
@@ -127,6 +123,9 @@ public class MouseLock : MonoBehaviour
             this.rigidbody.freezeRotation = true;
         // All rotations are built on the starting local rotation.
         this.originalRotation = this.transform.localRotation;
+        // Screen may not be read in the constructor, so the rectangle takes the size at Start; at
+        // 1000 px wide it covers x below 850.
+        this.rectRotate = new Rect(0, 0, Screen.width - Screen.width * 0.15f, Screen.height);
     }
     /// <summary>
     /// Wraps once by 360 when just outside ±360, then clamps; -370 becomes -10 before the clamp.

@@ -8,10 +8,10 @@ public class mainobject : MonoBehaviour {
 	public GUISkin mySkin;
 	private float SW,SH;
 	/// <summary>
-	/// Screen size is read once at construction, so the layout does not follow later resolution
-	/// changes.
+	/// Screen size is read once at Start (Screen may not be read in a constructor), so the layout
+	/// does not follow later resolution changes.
 	/// </summary>
-	public mainobject (){SW = Screen.width; SH = Screen.height;}
+	public mainobject (){}
 
 public Texture Upbutton;
 public Texture Playbutton;
@@ -24,6 +24,7 @@ public GameObject Name_Mission2;
 public GameObject Name_Mission3;
 
 	public void Start () {
+		SW = Screen.width; SH = Screen.height;
 		CameraFlag = false;
 		Name_Mission1.SetActive(false);
 		Name_Mission2.SetActive(false);

@@ -64,10 +64,21 @@ namespace UnityEngine
         public static int frameCount { get; internal set; }
     }
 
+    // As in Unity, a script's constructor or field initializer runs while the scene loads and may
+    // not read the screen: the read throws.
     public static class Screen
     {
-        public static int width { get; internal set; }
-        public static int height { get; internal set; }
+        static int w, h;
+        internal static bool constructing;
+        public static int width { get { return Read(w); } internal set { w = value; } }
+        public static int height { get { return Read(h); } internal set { h = value; } }
+
+        static int Read(int value)
+        {
+            if (constructing)
+                throw new ArgumentException("Screen can only be read from Awake or Start, not from a constructor or field initializer.");
+            return value;
+        }
     }
 
     public enum RuntimePlatform { Android, WindowsEditor }

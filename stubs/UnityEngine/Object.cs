@@ -5,6 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace UnityEngine
 {
@@ -94,7 +95,21 @@ namespace UnityEngine
             // As in Unity, an object holds at most one Rigidbody.
             if (componentType == typeof(Rigidbody) && rigidbody)
                 return null;
-            var c = (Component)Activator.CreateInstance(componentType);
+            // A constructor that throws is logged, as in Unity, and leaves the fields it had not set.
+            var c = (Component)RuntimeHelpers.GetUninitializedObject(componentType);
+            Screen.constructing = true;
+            try
+            {
+                componentType.GetConstructor(Type.EmptyTypes).Invoke(c, null);
+            }
+            catch (TargetInvocationException e)
+            {
+                Debug.Log(e.InnerException);
+            }
+            finally
+            {
+                Screen.constructing = false;
+            }
             c.gameObject = this;
             components.Add(c);
             return c;

@@ -111,8 +111,8 @@ if(GUI.Button(new Rect(SW*0.5f,SH*0.6f,SH* 0.4f,SH* 0.6f), Playbutton,mySkin.cus
 		
 		}
 			
-			// Drawn only while LevelsCleared is below 1.
-			if(PlayerPrefs.GetInt("LevelsCleared") < 1 ){
+			// Drawn once LevelsCleared is at least 1.
+			if(PlayerPrefs.GetInt("LevelsCleared") >= 1 ){
 				if(GUI.Button(new Rect(SW*0.5f,SH*0.6f,SH* 0.4f,SH* 0.6f), Playbutton,mySkin.customStyles[1])){
 					Application.LoadLevel(2);
 				}
@@ -141,8 +141,8 @@ if(GUI.Button(new Rect(SW*0.5f,SH*0.6f,SH* 0.4f,SH* 0.6f), Playbutton,mySkin.cus
 		
 		
 		}
-			// Drawn only while LevelsCleared is below 2, and uses style 2 instead of style 1.
-			if(PlayerPrefs.GetInt("LevelsCleared") < 2 ){
+			// Drawn once LevelsCleared is at least 2, and uses style 2 instead of style 1.
+			if(PlayerPrefs.GetInt("LevelsCleared") >= 2 ){
 				if(GUI.Button(new Rect(SW*0.5f,SH*0.6f,SH* 0.4f,SH* 0.6f), Playbutton,mySkin.customStyles[2])){
 					Application.LoadLevel(3);
 				}

@@ -137,9 +137,12 @@ public class MenuTests : EngineTest
         Press("upbutton");
         Assert.True(screens.Name_Mission2.activeSelf && screens.LevelTwoCamera.activeSelf);
         Assert.False(screens.LevelOneCamera.activeSelf);
-        Assert.False(Shows("latest-button"));
+        Assert.True(Shows("latest-button"));
         Press("upbutton");
         Assert.True(screens.Name_Mission3.activeSelf && screens.LevelThreeCamera.activeSelf);
+        Assert.False(Shows("latest-button"));
+        PlayerPrefs.SetInt("LevelsCleared", 2);
+        Host.Frame();
         Assert.True(Shows("latest-button"));
         Press("downbutton");
         Press("downbutton");

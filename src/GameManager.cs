@@ -456,10 +456,10 @@ public class GameManager : MonoBehaviour
 		     		OnDeath();
     			}
     			
-    			// Level targets by build index: 1 is 8, 2 is 18, 3 is 30, 4 is 45 and 5 is 65. The
-    			// check is an exact match on the running score. Player control scripts, and for
-    			// most levels the radar, are switched off here.
-    			if(score == 8 && Application.loadedLevel == 1)
+    			// Level targets by build index: 1 is 8, 2 is 18, 3 is 30, 4 is 45 and 5 is 65. A
+    			// running score at or past the target clears the level. Player control scripts, and
+    			// for most levels the radar, are switched off here.
+    			if(score >= 8 && Application.loadedLevel == 1)
 		{
 		    ScriptController.enabled = false;
 		    parachutescript.enabled = false;
@@ -474,7 +474,7 @@ public class GameManager : MonoBehaviour
 		   firstsucessfullmission();
    	}
 
-if(score == 18 && Application.loadedLevel == 2)
+if(score >= 18 && Application.loadedLevel == 2)
 		{
 		    ScriptController.enabled = false;
 		    parachute2.enabled = false;
@@ -489,7 +489,7 @@ if(score == 18 && Application.loadedLevel == 2)
 		   secondsucessfullmission();
    	}
 	
-	if(score == 30 && Application.loadedLevel == 3)
+	if(score >= 30 && Application.loadedLevel == 3)
 	{
 	    ScriptController.enabled = false;
 		parachute3.enabled = false;
@@ -503,7 +503,7 @@ if(score == 18 && Application.loadedLevel == 2)
                 if(missionbool2)
 		   thirdsucessfullmission();
    }
-if(score == 45 && Application.loadedLevel == 4)
+if(score >= 45 && Application.loadedLevel == 4)
 	{
 		ScriptController.enabled = false;
 		parachute3.enabled = false;
@@ -516,7 +516,7 @@ if(score == 45 && Application.loadedLevel == 4)
                 if(missionbool3)
 		   fourthsucessfullmission();
    }
-   if(score == 65 && Application.loadedLevel == 5)
+   if(score >= 65 && Application.loadedLevel == 5)
 	{
 		ScriptController.enabled = false;
 		parachute3.enabled = false;
@@ -584,7 +584,7 @@ if(score == 45 && Application.loadedLevel == 4)
        {
 			if(PlayerPrefs.GetString("SoundOn") == "True")
                                 audio.PlayOneShot(buttonClick, 2);
-                                score = 0;
+                                score = 8;
 			Application.LoadLevel(2);
 			
 		}
@@ -615,7 +615,7 @@ if(score == 45 && Application.loadedLevel == 4)
        {
 			if(PlayerPrefs.GetString("SoundOn") == "True")
                                 audio.PlayOneShot(buttonClick, 2);
-                                score = 0;
+                                score = 18;
 			Application.LoadLevel(3);
 			
 		}
@@ -645,7 +645,7 @@ if(score == 45 && Application.loadedLevel == 4)
        {
 			if(PlayerPrefs.GetString("SoundOn") == "True")
                                 audio.PlayOneShot(buttonClick, 2);
-                                score = 0;
+                                score = 30;
 			Application.LoadLevel(4);
 			
 		}
@@ -674,7 +674,7 @@ if(score == 45 && Application.loadedLevel == 4)
        {
 			if(PlayerPrefs.GetString("SoundOn") == "True")
                                 audio.PlayOneShot(buttonClick, 2);
-                                score = 0;
+                                score = 45;
 			Application.LoadLevel(5);
 			
 		}

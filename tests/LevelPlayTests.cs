@@ -233,10 +233,13 @@ public class LevelPlayTests : EngineTest
     [InlineData(3, 30)]
     [InlineData(4, 45)]
     [InlineData(5, 65)]
-    public void ReachingTheTargetShowsTheSuccessScreen2SecondsLaterAndNextPlaysOn(int level, int target)
+    public void PassingTheTargetShowsTheSuccessScreen2SecondsLaterAndNextPlaysOn(int level, int target)
     {
         Play(level);
-        GameManager.score = target;
+        GameManager.score = target - 3;
+        Target("Enemy2");
+        Fire();
+        Assert.Equal(target + 7, GameManager.score);
         Host.Run(1.9f);
         Assert.False(Game.ScriptController.enabled);
         Assert.False(Shows("bg_successful"));
@@ -249,13 +252,13 @@ public class LevelPlayTests : EngineTest
     }
 
     [Fact]
-    public void SuccessScreenRestartsTheLevelFromScore0OrGoesToTheMenu()
+    public void SuccessScreenRestartsTheLevelFromItsStartingScoreOrGoesToTheMenu()
     {
         Play(3);
         GameManager.score = 30;
         Host.Run(2.1f);
         Tap(652, 346);
-        Assert.Equal(0, GameManager.score);
+        Assert.Equal(18, GameManager.score);
         Assert.Equal(2, Host.reports.Count(r => r == "loaded scene 3"));
         GameManager.score = 30;
         Host.Run(2.1f);

@@ -735,7 +735,13 @@ if(score >= 45 && Application.loadedLevel == 4)
           			isAdsPause = true;
           			sliderbool = false;
 					PlayerPrefs.SetInt("Pause", 0);
+					// The sound, and the heli's sound that the pause switched off, come back only while
+					// the sound setting is on.
+					if(PlayerPrefs.GetString("SoundOn") != "False")
+					{
                 	AudioListener.volume = 3;
+						heliAudio.SetActive (true);
+					}
 					
                 }
                 if (GUI.Button(new Rect(SW * .4045f, SH * .338f, SW* .255f, SH * .13f), string.Empty, guiSkin.customStyles[15]))
@@ -888,7 +894,8 @@ if(score >= 45 && Application.loadedLevel == 4)
         if (GUI.Button(new Rect(SW * .01f, SH * .01f, SH * .1235f, SH * .085f), string.Empty, guiSkin.customStyles[27]))
         {
            // Only the radar line depends on the sound setting; the click and every line after it
-           // run on every press. Pausing mutes the listener, and Resume sets the volume back to 3.
+           // run on every press. Pausing mutes the listener, and Resume sets the volume back to 3 while
+           // sound is on.
            if(PlayerPrefs.GetString("SoundOn") == "True")
         	radarobject1.SetActive (false);
                audio.PlayOneShot(buttonClick, 2);

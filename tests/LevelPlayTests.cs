@@ -178,6 +178,10 @@ public class LevelPlayTests : EngineTest
         Assert.Equal(3, AudioListener.volume);
         Host.Run(0.5f);
         Assert.NotEqual(position, soldier.position);
+        PlayerPrefs.SetString("SoundOn", "False");
+        Tap(50, 35);
+        Tap(736, 200);
+        Assert.Equal(0, AudioListener.volume);
         Tap(50, 35);
         Tap(620, 386);
         Assert.Equal(0, Application.loadedLevel);

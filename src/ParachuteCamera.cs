@@ -18,6 +18,8 @@ public class ParachuteCamera : MonoBehaviour
     // Use this for initialization
     public virtual void Start()
     {
+        // tim is static, so a new scene starts it again from 0.
+        tim = 0;
         this.marine.SetActive(false);
         this.marine1.SetActive(false);
         this.marine2.SetActive(false);
@@ -72,6 +74,7 @@ public class ParachuteCamera : MonoBehaviour
     public virtual void StopSecondCamera()
     {
         CameraParachute.SetActive(false);
+        CameraPlayer.SetActive(true);
 
     }
     public virtual void enablePlayer()

@@ -41,8 +41,9 @@ public class cameraparachute : MonoBehaviour
     }
     public virtual void StopSecondCamera()
     {
-        // CameraPlayer is not turned back on here.
+        // The player camera comes back as the parachute camera goes.
         CameraParachute.SetActive(false);
+        CameraPlayer.SetActive(true);
 
     }
     public virtual void enablePlayer()

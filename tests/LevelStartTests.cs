@@ -181,6 +181,7 @@ public class LevelStartTests : EngineTest
         Assert.True(drop.CameraParachute.activeSelf);
         Host.Run(2);
         Assert.False(drop.CameraParachute.activeSelf);
+        Assert.True(drop.CameraPlayer.activeSelf);
     }
 
     [Theory]

@@ -92,6 +92,7 @@ public class GameManager : MonoBehaviour
 	public FirstPersonControl ScriptController ;
 	public ParachuteScript parachutescript ;
 	public RaycastHit hit ;
+	private Vector3 drumFirePoint ;
 	public Transform drum2 ;
 
 	public GameObject AudioSource1 ;	
@@ -967,8 +968,7 @@ if(score >= 45 && Application.loadedLevel == 4)
      // The ray goes through the viewport centre (0.5, 0.5), where the crosshair is drawn.
      Ray ray = Camera.main.ViewportPointToRay (new Vector3 (0.5f, 0.5f, 0));
      
-     // hit is a field, not a local: the HitEnemy methods and DrumFire read the point and collider
-     // from it.
+     // hit is a field, not a local: the HitEnemy methods read the point and collider from it.
      if (Physics.Raycast (ray, out hit)) 
      {
 					if(hit.collider.tag == "Enemy1")
@@ -1044,9 +1044,10 @@ if(score >= 45 && Application.loadedLevel == 4)
 						GameObject Effect = (GameObject)Instantiate(drumExplosionEffect, hit.point, transform.rotation);
 						Destroy (Effect, 0.9f);
 						Destroy(hit.collider.gameObject , 0.5f);
-						// DrumFire runs 0.5 s later and reads the shared hit field at that time,
-						// so a shot taken in between moves the fire to the newer hit point. The
-						// drum also stays hittable until it is destroyed 0.5 s from now.
+						// DrumFire runs 0.5 s later at the drum's hit point, kept here since a shot
+						// taken in between replaces the hit field. The drum also stays hittable
+						// until it is destroyed 0.5 s from now.
+						drumFirePoint = hit.point;
 						Invoke("DrumFire" , 0.5f);
 						AudioSource.PlayClipAtPoint(explosionSound, transform.position);
 				    }
@@ -1057,6 +1058,7 @@ if(score >= 45 && Application.loadedLevel == 4)
 						GameObject Effect = (GameObject)Instantiate(HighdrumExplosionEffect, hit.point, transform.rotation);
 						Destroy (Effect, 0.9f);
 						Destroy(hit.collider.gameObject , 0.5f);
+						drumFirePoint = hit.point;
 						Invoke("DrumFire" , 0.5f);
 						AudioSource.PlayClipAtPoint(explosionSound, transform.position);
 				    }
@@ -1248,7 +1250,7 @@ if(score >= 45 && Application.loadedLevel == 4)
  		
  		public void DrumFire()
  		{
- 			GameObject Effect = (GameObject)Instantiate(drumFireEffect, hit.point, transform.rotation);
+ 			GameObject Effect = (GameObject)Instantiate(drumFireEffect, drumFirePoint, transform.rotation);
 			Destroy (Effect, 1.3f);
  		}
 

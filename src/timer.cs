@@ -24,9 +24,9 @@ public class timer : MonoBehaviour
             GameManager.tim += Time.deltaTime;
 
         float timemilis = Mathf.Floor(GameManager.tim / 60);
-        // Seconds are not zero-padded; 65 seconds reads as 1:5.
+        // Seconds are zero-padded; 65 seconds reads as 1:05.
         float timemilis1 = Mathf.Floor(GameManager.tim % 60);
       
-        str = timemilis + ":" + timemilis1;
+        str = timemilis + ":" + timemilis1.ToString("00");
     }
 }

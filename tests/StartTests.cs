@@ -39,7 +39,7 @@ public class StartTests : EngineTest
         GameManager.tim = 0;
         var clock = Add<timer>("Timer");
         Host.Run(65.5f);
-        Assert.Equal("1:5", clock.str.ToString());
+        Assert.Equal("1:05", clock.str.ToString());
         GameManager.isPause = true;
         float tim = GameManager.tim;
         Host.Run(1);

@@ -17,9 +17,9 @@ public class SceneObject : MonoBehaviour
 
 	public void OnGUI ()
 	{
-		// OnGUI can run several times per frame, so each call schedules another load of scene 1
-		// after 0.05 s.
-		Invoke ("LoadMenueScene1", 0.05f);
+		// OnGUI can run several times per frame; the load of scene 1 is queued once, after 0.05 s.
+		if (!IsInvoking ("LoadMenueScene1"))
+			Invoke ("LoadMenueScene1", 0.05f);
 	}
 
 	public void LoadMenueScene1 ()

@@ -10,8 +10,9 @@ public class SplashScreen : MonoBehaviour{
 	
 	public void OnGUI ( ){
 		GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), splashTexture);
-		// OnGUI runs every frame, so scene 1 loads about 0.05 s after the first draw.
-		Invoke("LoadMenueScene", 0.05f);
+		// OnGUI runs every frame; the load of scene 1 is queued once, about 0.05 s after the first draw.
+		if (!IsInvoking("LoadMenueScene"))
+			Invoke("LoadMenueScene", 0.05f);
 	}
 	
 	public void LoadMenueScene(){

@@ -212,6 +212,11 @@ namespace UnityEngine
             PlayerLoop.invokes.RemoveAll(c => ReferenceEquals(c.owner, this) && c.method == methodName);
         }
 
+        public bool IsInvoking(string methodName)
+        {
+            return PlayerLoop.invokes.Any(c => ReferenceEquals(c.owner, this) && c.method == methodName);
+        }
+
         public void StartCoroutine(IEnumerator routine)
         {
             PlayerLoop.Resume(new PlayerLoop.Call { owner = this, routine = routine });

@@ -108,7 +108,7 @@ public class SoldierAI : MonoBehaviour
                     }
                     #region HIT PART  Fire//Attack
                     // Inside attackDist the soldier faces the target, stops, and queues Attack for
-                    // 20 seconds later.
+                    // 20 seconds later unless one is already queued.
                     if ((Vector3.Distance(this.model.position, this.player.position) > this.attackDist) != true)
                     {
                         Vector3 dir = target.transform.position - transform.position;
@@ -121,9 +121,10 @@ public class SoldierAI : MonoBehaviour
                         transform.rotation = fish;
 
                         this.localSpeed = 0;
-                        // Invoke is called on every frame in range, so many Attack calls pile up,
-                        // each firing 20 seconds after its frame.
-                        Invoke("Attack", 20);
+                        // One Attack at a time is queued, so a soldier in range attacks every 20
+                        // seconds.
+                        if (!IsInvoking("Attack"))
+                            Invoke("Attack", 20);
                         this.rigidbody.constraints = RigidbodyConstraints.FreezeRotationY | RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationZ | RigidbodyConstraints.FreezePositionY | RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezePositionX;
 
                     }
@@ -141,8 +142,8 @@ public class SoldierAI : MonoBehaviour
 
     }
     /// <summary>
-    /// Spawns a short-lived flame unless an attack or death animation is playing, then raycasts
-    /// toward checkHitByEnemy and takes 0.2 health on a Player hit.
+    /// Spawns a short-lived flame unless an attack or death animation is playing, then, unless the
+    /// soldier is dying, raycasts toward checkHitByEnemy and takes 0.2 health on a Player hit.
     /// </summary>
     public virtual void Attack()
     {
@@ -160,6 +161,9 @@ public class SoldierAI : MonoBehaviour
         Destroy(temp, 0.07f);
         this.animation.CrossFade(this.idleAnim.name, 0.2f);
         this.model.animation.Stop(this.idleAnim.name);
+        // A soldier that is dying hits nothing.
+        if ((this.model.animation.IsPlaying("Daying_on_belt")) || (this.model.animation.IsPlaying("Daying_squat")))
+            return;
         // checkHitByEnemy is set only in Update's attack branch, so Attack relies on that branch
         // having run first.
         Vector3 dir = this.checkHitByEnemy.transform.position - this.transform.position;

@@ -290,9 +290,15 @@ public class LevelPlayTests : EngineTest
         Assert.Equal(z, soldier.position.z);
         Assert.Equal(1000, GameManager.MAX_HEALTH);
         Host.Run(3);
-        Assert.True(GameManager.MAX_HEALTH < 1000);
+        Assert.Equal(999.8f, GameManager.MAX_HEALTH, 3);
+        // The second of the row is dying, as a shot leaves it, when its first attack falls due, and hits nothing.
+        Animation[] row = GameObject.Find("Level1").GetComponentsInChildren(typeof(SoldierAI)).Select(s => s.animation).ToArray();
+        row[1]["Daying_on_belt"].layer = 2;
+        row[1].Play("Daying_on_belt");
+        Host.Run(1.2f);
+        Assert.Equal(999.8f, GameManager.MAX_HEALTH, 3);
         // The last of the row has no attack queued yet, which would stop its idle clip.
-        Animation last = GameObject.Find("Level1").GetComponentsInChildren(typeof(SoldierAI)).Last().animation;
+        Animation last = row.Last();
         GameManager.MAX_HEALTH = 0;
         Host.Frame();
         Assert.True(last.IsPlaying("idleAnim"));

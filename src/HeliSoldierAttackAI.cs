@@ -88,8 +88,8 @@ public class HeliSoldierAttackAI : MonoBehaviour
 				transform.rotation = rotation;
 				localSpeed = 0;
 				Attack ();
-				// Nothing in this class clears FreezeAll, so once the soldier is in range it stays
-				// fixed in place.
+				// FreezeAll stops only what physics moves; MovePosition walks the soldier again once
+				// the player is out of range and localSpeed is restored.
 				rigidbody.constraints = RigidbodyConstraints.FreezeAll;
 		
 			} else {	
@@ -118,6 +118,9 @@ public class HeliSoldierAttackAI : MonoBehaviour
 		Destroy (flame_Clone, 0.07f);
 		animation.CrossFade (idleAnim.name, 0.2f);
 		model.animation.Stop (idleAnim.name);
+		// A soldier that is dying hits nothing.
+		if (model.animation.IsPlaying ("Daying_on_belt") || model.animation.IsPlaying ("Daying_squat"))
+			return;
 		
 		//-------------------RayCast script------------- 
 		
@@ -135,9 +138,9 @@ public class HeliSoldierAttackAI : MonoBehaviour
 
 			if (hit.collider.tag == "Player") {
 			
-				// Attack runs every frame in range, so at 60 fps a clear ray costs 60 × 0.08 = 4.8
-				// health per second.
-				GameManager.MAX_HEALTH -= 0.08f;
+				// Attack runs every frame in range, so the damage is by time: a clear ray costs 4.8
+				// health per second, 0.08 a frame at 60 fps.
+				GameManager.MAX_HEALTH -= 4.8f * Time.deltaTime;
 			
 			
 				Vector3 inVectorz = hit.point - transform.position;

@@ -93,9 +93,10 @@ public class StairSoldierAI : MonoBehaviour
                         }
                     }
                     #region ENEMIEs  DISTANCE
-                    // Reaching player switches to running: Y position stays frozen while X and Z
-                    // are free so the soldier can move on the ground.
-                    if ((Vector3.Distance(this.model.position, this.player.position) > this.attackDist) != true)
+                    // Reaching player switches to running, for good once climbUp is cleared: Y
+                    // position stays frozen while X and Z are free so the soldier can move on the
+                    // ground.
+                    if ((Vector3.Distance(this.model.position, this.player.position) > this.attackDist) != true || this.climbUp == false)
                     {
                         {
                             this.climbUp = false;
@@ -132,6 +133,11 @@ public class StairSoldierAI : MonoBehaviour
                             this.rigidbody.constraints = RigidbodyConstraints.FreezeRotationY | RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationZ | RigidbodyConstraints.FreezePositionY | RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezePositionX;
 
                         }
+                        else
+                        {
+                            // Out of runDistance again, the soldier runs at its saved speed.
+                            this.localSpeed = this.tempspeed;
+                        }
                         #endregion
                     }
                     #endregion
@@ -154,6 +160,9 @@ public class StairSoldierAI : MonoBehaviour
         Destroy(temp, 0.07f);
         this.animation.CrossFade(this.idleAnim.name, 0.2f);
         this.model.animation.Stop(this.idleAnim.name);
+        // A soldier that is dying hits nothing.
+        if ((this.model.animation.IsPlaying("Daying_on_belt")) || (this.model.animation.IsPlaying("Daying_squat")) || (this.model.animation.IsPlaying("Daying_on_back")))
+            return;
         Vector3 dir = this.checkHitByEnemy.transform.position - this.transform.position;
         RaycastHit hit = default(RaycastHit);
         int randomvalue = UnityEngine.Random.Range(0, 5);
@@ -162,8 +171,9 @@ public class StairSoldierAI : MonoBehaviour
         {
             if (hit.collider.tag == "Player")
             {
-                // Lower damage than SoldierAI's 0.2 because Attack runs each frame here.
-                GameManager.MAX_HEALTH -= 0.08f;
+                // Attack runs each frame here, so the damage is by time: 4.8 health a second, 0.08 a
+                // frame at 60 fps.
+                GameManager.MAX_HEALTH -= 4.8f * Time.deltaTime;
 
                 Vector3 pos = hit.point - this.transform.position;
                 Vector3 newDir = Vector3.Reflect(pos, hit.normal);

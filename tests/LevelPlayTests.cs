@@ -342,10 +342,10 @@ public class LevelPlayTests : EngineTest
         var ai = Soldier<StairSoldierAI>("StairSoldier", new Vector3(x, -2, -5));
         ai.model = ai.posGo = ai.transform;
         ai.flame = new GameObject("Flame");
-        (ai.player = new GameObject("StairTop").transform).position = new Vector3(x, 1, -3);
-        (ai.player2 = new GameObject("Landing").transform).position = new Vector3(x, -1.2f, -1);
-        ai.attackDist = 3;
-        ai.runDistance = 3.5f;
+        (ai.player = new GameObject("StairTop").transform).position = new Vector3(x, 1, -4.6f);
+        (ai.player2 = new GameObject("Landing").transform).position = new Vector3(x, 0.5f, -1);
+        ai.attackDist = 0.6f;
+        ai.runDistance = 1;
         return ai;
     }
 
@@ -360,12 +360,23 @@ public class LevelPlayTests : EngineTest
         Vector3 top = faller.transform.position;
         Host.Run(0.5f);
         Assert.True(faller.transform.position.y < top.y && faller.transform.position.x < top.x);
-        Host.Run(4);
+        Host.Run(6);
         Assert.False(climber.climbUp);
-        Assert.Equal(-4.5f, climber.transform.position.z, 1);
+        Assert.Equal(-2, climber.transform.position.z, 1);
         float health = GameManager.MAX_HEALTH;
         Host.Frame();
         Assert.Equal(health - 0.08f, GameManager.MAX_HEALTH, 3);
+        Dying(climber.animation, "Daying_on_back");
+    }
+
+    // A soldier that a shot leaves dying takes no more health.
+    static void Dying(Animation soldier, string clip)
+    {
+        soldier[clip].layer = 3;
+        soldier.Play(clip);
+        float health = GameManager.MAX_HEALTH;
+        Host.Frame();
+        Assert.Equal(health, GameManager.MAX_HEALTH);
     }
 
     [Fact]
@@ -383,6 +394,7 @@ public class LevelPlayTests : EngineTest
         float health = GameManager.MAX_HEALTH;
         Host.Frame();
         Assert.Equal(health - 0.08f, GameManager.MAX_HEALTH, 3);
+        Dying(ai.animation, "Daying_squat");
     }
 
     [Fact]

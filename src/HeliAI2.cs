@@ -34,9 +34,8 @@ public class HeliAI2 : MonoBehaviour
 
         diffVector.y = diffVector.y - this.verticalDistance;
 
-        // Vector3.Min works per component, not on length, so the clamp to maxMovementSpeed is not
-        // a true speed limit.
-        this.transform.position = this.transform.position + Vector3.Min(diffVector * Time.deltaTime, diffVector.normalized * this.maxMovementSpeed * Time.deltaTime);
+        // The step is clamped on its length, so the heli never moves faster than maxMovementSpeed.
+        this.transform.position = this.transform.position + Vector3.ClampMagnitude(diffVector * Time.deltaTime, this.maxMovementSpeed * Time.deltaTime);
 
     }
     public virtual void heliReadyToFly()

@@ -61,7 +61,7 @@ public class LevelStartTests : EngineTest
     }
 
     [Fact]
-    public void HeliAI2StepsByThePerAxisMinimumAndSetsItsTimedFlags()
+    public void HeliAI2StepsTowardItsTargetAtMostAtItsSpeedAndSetsItsTimedFlags()
     {
         HeliAI2.heliEnemiesJumpOut = false;
         var heli = Add<HeliAI2>("Heli");
@@ -70,9 +70,13 @@ public class LevelStartTests : EngineTest
         heli.verticalDistance = 5;
         heli.maxMovementSpeed = 3;
         Host.Frame();
-        // diff (-60, 5, 0): x takes the larger step diff / 60, y the speed-limited 3 / 60 share.
-        Assert.Equal(-1, heli.transform.position.x, 3);
-        Assert.Equal(3 * 5 / MathF.Sqrt(3625) / 60, heli.transform.position.y, 4);
+        // diff (-60, 5, 0): the step is 3 / 60 long, along diff.
+        Assert.Equal(0, Vector3.Distance(heli.transform.position, new Vector3(-60, 5, 0) * (3 / MathF.Sqrt(3625) / 60)), 5);
+        // Within a second's flight of the target, it steps diff / 60.
+        heli.target.position = heli.transform.position + new Vector3(0, 5 - 1.2f, 0);
+        Vector3 before = heli.transform.position;
+        Host.Frame();
+        Assert.Equal(-1.2f / 60, heli.transform.position.y - before.y, 5);
         Assert.True(HeliAI2.heliArrival);
         Host.Run(5);
         Assert.False(HeliAI2.heliArrival);

@@ -38,9 +38,9 @@ namespace UnityEngine
             return (a - b).magnitude;
         }
 
-        public static Vector3 Min(Vector3 lhs, Vector3 rhs)
+        public static Vector3 ClampMagnitude(Vector3 vector, float maxLength)
         {
-            return new Vector3(Numerics.Vector3.Min(lhs.N, rhs.N));
+            return vector.magnitude > maxLength ? vector.normalized * maxLength : vector;
         }
 
         public static Vector3 Reflect(Vector3 inDirection, Vector3 inNormal)

@@ -101,9 +101,8 @@ public class RocketSoldierAI : MonoBehaviour
 		
 			} else {
 			
-				// This checks one named troop, so every instance stops walking while that troop
-				// plays its death animation.
-				if (GameObject.Find ("MRG_Troop_RS").transform.animation.IsPlaying ("MRG_Daying_squat")) {
+				// A soldier stops walking while it plays its own death animation.
+				if (model.animation.IsPlaying ("MRG_Daying_squat")) {
 					model.animation.Stop (moveAnim.name);	
 				} else {
 				
@@ -186,7 +185,7 @@ public class RocketSoldierAI : MonoBehaviour
 
 	public void HideRocket ()
 	{
-		Destroy (GameObject.Find ("Rocket(Clone)"));
+		Destroy (prefebRL);
 	}
 
 	public void Attack ()
@@ -267,16 +266,14 @@ public class RocketSoldierAI : MonoBehaviour
 						isRigidBodyAdd = true;
 					}
 					// isRocketInstantiate is never set true here, so each Anim call clones a
-					// rocket and takes 1 health, for example 6 health per minute in range.
+					// rocket; RocketCollision takes 1 health when one reaches the player.
 					if (isRocketInstantiate == false) {
 
 						rocketObject = bulletEffectTransfom.gameObject;
 						rocketObject.transform.localScale = new Vector3 (0.5f, 0.4f, 0.3f);
 						prefebRL = (GameObject)Instantiate (rocketObject, rocketPostion.transform.position, rocketPostion.transform.rotation);
-						GameManager.MAX_HEALTH -= 1;
 
-						// Health is already deducted before this check, even when the clone has no
-						// Rigidbody and is destroyed.
+						// A clone with no Rigidbody is destroyed at once.
 						if (prefebRL.rigidbody) {
 							// The force is in the soldier's local space: 500 forward, 100 up and
 							// 10 to the left.

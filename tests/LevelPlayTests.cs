@@ -406,33 +406,37 @@ public class LevelPlayTests : EngineTest
         new GameObject("Rocket", typeof(TrailRenderer), typeof(RocketCollision)).transform.parent = gun.transform;
         Object.Instantiate(gun, Vector3.zero, Quaternion.identity);
         GameObject soldier = RocketSoldier(20);
-        while (GameManager.MAX_HEALTH == 1000)
+        while (!GameObject.Find("Rocket(Clone)"))
             Host.Frame();
         Assert.True(Vector3.Distance(soldier.transform.position, Vector3.zero) <= 5);
         Assert.Single(Host.played, "zombieFootStep");
-        Assert.True(GameObject.Find("Rocket(Clone)"));
+        Assert.Equal(1000, GameManager.MAX_HEALTH);
         Host.Run(1.5f);
         Assert.True(RocketSoldierAI.isRocketFire);
+        Assert.Equal(999, GameManager.MAX_HEALTH);
         Assert.False(GameObject.Find("Rocket(Clone)"));
         RocketSoldierAI.isRocketFire = false;
         var metal = new GameObject("Metal", typeof(BoxCollider)) { tag = "Metal" };
         metal.transform.position = soldier.transform.position / 2 + new Vector3(0, 0.4f, 0);
         Host.Run(8.4f);
-        Assert.Equal(999, GameManager.MAX_HEALTH);
+        Assert.False(GameObject.Find("Rocket(Clone)"));
         Host.Run(0.2f);
-        Assert.Equal(998, GameManager.MAX_HEALTH);
+        Assert.True(GameObject.Find("Rocket(Clone)"));
         Host.Run(1.5f);
         Assert.False(GameObject.Find("Rocket(Clone)") || RocketSoldierAI.isRocketFire);
+        Assert.Equal(999, GameManager.MAX_HEALTH);
         GameManager.isPause = true;
         Host.Run(10);
         GameManager.isPause = false;
-        Assert.Equal(998, GameManager.MAX_HEALTH);
+        Assert.False(GameObject.Find("Rocket(Clone)"));
         Host.Frame();
-        Assert.Equal(997, GameManager.MAX_HEALTH);
-        // A second soldier adds a Rigidbody to the template rocket again; Unity refuses it, so this rocket flies level too.
+        Assert.True(GameObject.Find("Rocket(Clone)"));
+        // A second soldier walks up while the first one dies. It adds a Rigidbody to the template rocket again; Unity refuses it, so this rocket flies level too.
+        soldier.animation["MRG_Daying_squat"].length = 10;
+        soldier.animation.Play("MRG_Daying_squat");
         RocketSoldier(-40);
         Host.Run(5.5f);
-        Assert.Equal(996, GameManager.MAX_HEALTH);
+        Assert.Equal(998, GameManager.MAX_HEALTH);
         Assert.True(RocketSoldierAI.isRocketFire);
     }
 

@@ -562,6 +562,8 @@ if(score >= 45 && Application.loadedLevel == 4)
         {
 			if(PlayerPrefs.GetString("SoundOn") == "True")
                                 audio.PlayOneShot(buttonClick, 2);
+			// The next level starts at this level's target, as from the menu, even when a hit passed it.
+			score = 8;
 			Application.LoadLevel(2);
 		}
 }	
@@ -593,6 +595,7 @@ if(score >= 45 && Application.loadedLevel == 4)
         {
 			if(PlayerPrefs.GetString("SoundOn") == "True")
                                 audio.PlayOneShot(buttonClick, 2);
+			score = 18;
 			Application.LoadLevel(3);
 		}
 }	
@@ -624,6 +627,7 @@ if(score >= 45 && Application.loadedLevel == 4)
         {
 			if(PlayerPrefs.GetString("SoundOn") == "True")
                                 audio.PlayOneShot(buttonClick, 2);
+			score = 30;
 			Application.LoadLevel(4);
 		}
 }	
@@ -654,6 +658,7 @@ if(score >= 45 && Application.loadedLevel == 4)
         {
 			if(PlayerPrefs.GetString("SoundOn") == "True")
                                 audio.PlayOneShot(buttonClick, 2);
+			score = 45;
 			Application.LoadLevel(5);
 		}
 }

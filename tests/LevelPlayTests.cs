@@ -253,6 +253,7 @@ public class LevelPlayTests : EngineTest
         Assert.Equal(level == 1 ? 1 : 0, PlayerPrefs.GetInt("LevelClear"));
         Tap(728, 236);
         Assert.Equal(level < 5 ? level + 1 : level, Application.loadedLevel);
+        Assert.Equal(level < 5 ? target : target + 7, GameManager.score);
     }
 
     [Fact]

@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 
 namespace UnityEngine
 {
@@ -95,16 +94,11 @@ namespace UnityEngine
             // As in Unity, an object holds at most one Rigidbody.
             if (componentType == typeof(Rigidbody) && rigidbody)
                 return null;
-            // A constructor that throws is logged, as in Unity, and leaves the fields it had not set.
-            var c = (Component)RuntimeHelpers.GetUninitializedObject(componentType);
+            Component c;
             Screen.constructing = true;
             try
             {
-                componentType.GetConstructor(Type.EmptyTypes).Invoke(c, null);
-            }
-            catch (TargetInvocationException e)
-            {
-                Debug.Log(e.InnerException);
+                c = (Component)Activator.CreateInstance(componentType);
             }
             finally
             {

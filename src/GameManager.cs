@@ -29,7 +29,7 @@ public class GameManager : MonoBehaviour
   public Texture sliderbutton1 ;
   public Texture sliderbutton2 ;
   public Texture bloodBack ;
-  public static bool isPlayeAttack;
+  public static bool isPlayerAttack;
 	public Parachute2 parachute2;
 	public parachute3 parachute3;
 	public GameObject prefebTerrain;
@@ -149,7 +149,7 @@ public class GameManager : MonoBehaviour
 	public bool isAnimPlaying1 = false;
 	public bool isAnimPlaying2 = false;
 	public bool isAnimPlayingRG = false;
-  private bool Deat_Ad = true;
+  private bool Death_Ad = true;
   private bool Pause_Ad = true;
   private bool restart_Ad = true;
   public bool enemyHit = false;
@@ -230,7 +230,7 @@ public class GameManager : MonoBehaviour
     SH = Screen.height;
     isSnipper = false;
     // These flags are reset for each scene. OnDeath, the pause button and the first success screen
-    // set them to 1 once per scene through the Deat_Ad, Pause_Ad and Level_clear guards.
+    // set them to 1 once per scene through the Death_Ad, Pause_Ad and Level_clear guards.
     PlayerPrefs.SetInt("Pause", 0);
     PlayerPrefs.SetInt("GameOver", 0);
     PlayerPrefs.SetInt("LevelClear", 0);
@@ -350,10 +350,10 @@ public class GameManager : MonoBehaviour
 	{
     // OnDeath runs on every GUI pass while health is at or below 0. This guard limits the GameOver
     // flag write to once per scene.
-    if(Deat_Ad)
+    if(Death_Ad)
      {
       PlayerPrefs.SetInt("GameOver", 1);
-      Deat_Ad = false;
+      Death_Ad = false;
     }
     snipperboolean = false;
     radarobject1.SetActive (false);
@@ -969,7 +969,7 @@ if(score >= 45 && Application.loadedLevel == 4)
 	
 	public void OnColliderHit () 
 	{
-		 isPlayeAttack = true;
+		 isPlayerAttack = true;
      // The ray goes through the viewport centre (0.5, 0.5), where the crosshair is drawn.
      Ray ray = Camera.main.ViewportPointToRay (new Vector3 (0.5f, 0.5f, 0));
      
@@ -1098,7 +1098,7 @@ if(score >= 45 && Application.loadedLevel == 4)
 	          if(!hit.collider.animation.IsPlaying("Daying_on_belt"))
 		{
 				score += 1;
-				PlayeHitSound();
+				PlayHitSound();
 		}
 			// In legacy animation a higher layer takes precedence, so the death clip overrides
 			// clips playing on lower layers.
@@ -1112,7 +1112,7 @@ if(score >= 45 && Application.loadedLevel == 4)
 						Destroy (fireEffect, 0.25f);
   	    if(!hit.collider.animation.IsPlaying("Daying_squat"))
 		{
-			PlayeHitSound();
+			PlayHitSound();
 			score += 10;
 		}
 			hit.collider.gameObject.animation["Daying_squat"].speed = 0.7f;		
@@ -1127,7 +1127,7 @@ if(score >= 45 && Application.loadedLevel == 4)
 						Destroy (fireEffect, 0.25f);
   	    if(!hit.collider.animation.IsPlaying("MRG_Daying_squat"))
 		{
-			PlayeHitSound();
+			PlayHitSound();
 			score += 10;
 		}
 			hit.collider.gameObject.animation["MRG_Daying_squat"].speed = 0.7f;		
@@ -1141,7 +1141,7 @@ if(score >= 45 && Application.loadedLevel == 4)
 						Destroy (fireEffect, 0.25f);
   	    if(!hit.collider.animation.IsPlaying("Daying_on_back"))
 		{
-			PlayeHitSound();
+			PlayHitSound();
 			score += 1;
 		}
 			hit.collider.gameObject.animation["Daying_on_back"].speed = 0.7f;		
@@ -1163,7 +1163,7 @@ if(score >= 45 && Application.loadedLevel == 4)
 			if(!hit.collider.animation.IsPlaying("Daying_on_belt"))
 			{
 				score += 30;
-				PlayeHitSound();
+				PlayHitSound();
 			}
 			hit.collider.gameObject.animation["Daying_on_belt"].layer = 2;				
 	        hit.collider.gameObject.animation.Play("Daying_on_belt");
@@ -1180,7 +1180,7 @@ if(score >= 45 && Application.loadedLevel == 4)
 		{
 			if(!hit.collider.animation.IsPlaying("Daying_squat"))
 			{
-				PlayeHitSound();
+				PlayHitSound();
 				score += 30;
 			}
 			hit.collider.gameObject.animation["Daying_squat"].speed = 0.7f;		
@@ -1191,7 +1191,7 @@ if(score >= 45 && Application.loadedLevel == 4)
 		}
 	}
   
-  void PlayeHitSound()
+  void PlayHitSound()
   {
     // Random.Range with ints excludes the upper bound, so sound is 0..4 and each of the five lines
     // has a 1 in 5 chance.

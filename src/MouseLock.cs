@@ -81,7 +81,7 @@ public class MouseLock : MonoBehaviour
 
             }
 
-            #region Andriod Mouse Movement
+            #region Android Mouse Movement
             else if (Input.touchCount > 0 && this.rectRotate.Contains(Input.GetTouch(0).position))
             {
                 if (this.axes == RotationAxes.MouseXAndY)

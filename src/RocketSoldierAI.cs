@@ -22,7 +22,7 @@ public class RocketSoldierAI : MonoBehaviour
 
 	private GameObject rocketObject;
 
-	private GameObject prefebRL;
+	private GameObject rocketClone;
 	public GameObject rocketPostion;
 
 
@@ -66,11 +66,11 @@ public class RocketSoldierAI : MonoBehaviour
 		
 		// Find returns null when no such object exists, and this line then throws. A trail time of
 		// 0 hides the rocket's trail until Anim sets it to 0.3.
-		Component[]  bulletEffectTransfomrs = GameObject.Find ("Marine_Troop_RocketGun(Clone)").GetComponentsInChildren (typeof(Transform));
+		Component[]  bulletEffectTransforms = GameObject.Find ("Marine_Troop_RocketGun(Clone)").GetComponentsInChildren (typeof(Transform));
 		
-		foreach (Transform bulletEffectTransfom in bulletEffectTransfomrs) {
-			if (bulletEffectTransfom.gameObject.name == "Rocket")
-				((TrailRenderer)bulletEffectTransfom.gameObject.GetComponent (typeof(TrailRenderer))).time = 0.0f;
+		foreach (Transform bulletEffectTransform in bulletEffectTransforms) {
+			if (bulletEffectTransform.gameObject.name == "Rocket")
+				((TrailRenderer)bulletEffectTransform.gameObject.GetComponent (typeof(TrailRenderer))).time = 0.0f;
 		}
 		
 
@@ -185,7 +185,7 @@ public class RocketSoldierAI : MonoBehaviour
 
 	public void HideRocket ()
 	{
-		Destroy (prefebRL);
+		Destroy (rocketClone);
 	}
 
 	public void Attack ()
@@ -239,28 +239,28 @@ public class RocketSoldierAI : MonoBehaviour
 			isRocketFire = false;
 	
 		} else {
-			Component[]  bulletEffectTransfomrs = GameObject.Find ("Marine_Troop_RocketGun(Clone)").GetComponentsInChildren (typeof(Transform));
+			Component[]  bulletEffectTransforms = GameObject.Find ("Marine_Troop_RocketGun(Clone)").GetComponentsInChildren (typeof(Transform));
 				
-			foreach (Transform bulletEffectTransfom in bulletEffectTransfomrs) {
-				if (bulletEffectTransfom.gameObject.name == "Rocket") {
+			foreach (Transform bulletEffectTransform in bulletEffectTransforms) {
+				if (bulletEffectTransform.gameObject.name == "Rocket") {
 						
-					bulletEffectTransfom.gameObject.active = true;
+					bulletEffectTransform.gameObject.active = true;
 						
 					// Physics is added to the template rocket only once, so every clone copies its
 					// Rigidbody and BoxCollider.
 					if (isRigidBodyAdd == false) {
 					
-						bulletEffectTransfom.gameObject.AddComponent (typeof(Rigidbody));
+						bulletEffectTransform.gameObject.AddComponent (typeof(Rigidbody));
 		
-						bulletEffectTransfom.gameObject.AddComponent (typeof(BoxCollider));
+						bulletEffectTransform.gameObject.AddComponent (typeof(BoxCollider));
 		
-						bulletEffectTransfom.gameObject.tag = "Rocket";
+						bulletEffectTransform.gameObject.tag = "Rocket";
 						
-						bulletEffectTransfom.rigidbody.mass = 2; 	
+						bulletEffectTransform.rigidbody.mass = 2; 	
 		
-						bulletEffectTransfom.rigidbody.useGravity = false;
+						bulletEffectTransform.rigidbody.useGravity = false;
 						
-						((TrailRenderer)bulletEffectTransfom.gameObject.GetComponent (typeof(TrailRenderer))).time = 0.3f;
+						((TrailRenderer)bulletEffectTransform.gameObject.GetComponent (typeof(TrailRenderer))).time = 0.3f;
 			
 			
 						isRigidBodyAdd = true;
@@ -269,15 +269,15 @@ public class RocketSoldierAI : MonoBehaviour
 					// rocket; RocketCollision takes 1 health when one reaches the player.
 					if (isRocketInstantiate == false) {
 
-						rocketObject = bulletEffectTransfom.gameObject;
+						rocketObject = bulletEffectTransform.gameObject;
 						rocketObject.transform.localScale = new Vector3 (0.5f, 0.4f, 0.3f);
-						prefebRL = (GameObject)Instantiate (rocketObject, rocketPostion.transform.position, rocketPostion.transform.rotation);
+						rocketClone = (GameObject)Instantiate (rocketObject, rocketPostion.transform.position, rocketPostion.transform.rotation);
 
 						// A clone with no Rigidbody is destroyed at once.
-						if (prefebRL.rigidbody) {
+						if (rocketClone.rigidbody) {
 							// The force is in the soldier's local space: 500 forward, 100 up and
 							// 10 to the left.
-							prefebRL.rigidbody.AddForce (transform.TransformDirection (new Vector3 (-10, 100, 500)));
+							rocketClone.rigidbody.AddForce (transform.TransformDirection (new Vector3 (-10, 100, 500)));
 							model.animation.Stop (moveAnim.name);
 							model.animation [attackAnim.name].layer = 2;
 							model.animation.Play (attackAnim.name);
@@ -286,13 +286,13 @@ public class RocketSoldierAI : MonoBehaviour
 						} else {
 					
 					
-							Destroy (prefebRL.gameObject);
+							Destroy (rocketClone.gameObject);
 						}
 
 					}
 					// The template is moved far from the gun after cloning, so it stays active but
 					// out of view.
-					bulletEffectTransfom.gameObject.transform.localPosition = new Vector3 (100, 100.294334f, 100);
+					bulletEffectTransform.gameObject.transform.localPosition = new Vector3 (100, 100.294334f, 100);
 				}
 			}
 		

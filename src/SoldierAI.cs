@@ -49,8 +49,8 @@ public class SoldierAI : MonoBehaviour
         // Enemy fire sound starts muted and is unmuted three seconds later by EnemySound.
         Invoke("EnemySound", 3);
         GameObject.Find("EnemyFireSound").audio.mute = true;
-        // When isPlayeAttack is true at start, this loop never ends and the fire effect keeps blinking.
-        if(GameManager.isPlayeAttack==true)
+        // When isPlayerAttack is true at start, this loop never ends and the fire effect keeps blinking.
+        if(GameManager.isPlayerAttack==true)
         {   while(true)
            {
                FireEfect.SetActive(true);
@@ -112,13 +112,13 @@ public class SoldierAI : MonoBehaviour
                     if ((Vector3.Distance(this.model.position, this.player.position) > this.attackDist) != true)
                     {
                         Vector3 dir = target.transform.position - transform.position;
-                        Quaternion fish = Quaternion.LookRotation(dir * 2f);
+                        Quaternion rotation = Quaternion.LookRotation(dir * 2f);
                         checkHitByEnemy = GameObject.Find("Capsule").transform;
                         // Zeroing x and z leaves a non-normalized quaternion that is used as a
                         // yaw-only facing.
-                        fish.x = 0;
-                        fish.z = 0;
-                        transform.rotation = fish;
+                        rotation.x = 0;
+                        rotation.z = 0;
+                        transform.rotation = rotation;
 
                         this.localSpeed = 0;
                         // One Attack at a time is queued, so a soldier in range attacks every 20
@@ -148,17 +148,17 @@ public class SoldierAI : MonoBehaviour
     public virtual void Attack()
     {
         isBloodDraw = true;
-        GameObject temp = default(GameObject);
+        GameObject flameClone = default(GameObject);
         if ((this.model.animation.IsPlaying(this.attackAnim.name) != true) && (this.model.animation.IsPlaying("Daying_on_belt") != true) && (this.model.animation.IsPlaying("MRG_Daying_squat") != true) && (this.model.animation.IsPlaying("Daying_squat") != true))
         {
-            temp = (GameObject)UnityEngine.Object.Instantiate(this.flame, this.posGo.transform.position, this.posGo.transform.rotation);
+            flameClone = (GameObject)UnityEngine.Object.Instantiate(this.flame, this.posGo.transform.position, this.posGo.transform.rotation);
 
         }
 
         this.model.animation[this.attackAnim.name].layer = 1;
         this.model.animation.Play(this.attackAnim.name);
-        // temp stays null when no flame was made.
-        Destroy(temp, 0.07f);
+        // flameClone stays null when no flame was made.
+        Destroy(flameClone, 0.07f);
         this.animation.CrossFade(this.idleAnim.name, 0.2f);
         this.model.animation.Stop(this.idleAnim.name);
         // A soldier that is dying hits nothing.

@@ -119,11 +119,11 @@ public class StairSoldierAI : MonoBehaviour
                         {
                             target = GameObject.Find("Player").transform;
                             Vector3 dir = target.transform.position - transform.position;
-                            Quaternion fish = Quaternion.LookRotation(dir * 2f);
+                            Quaternion rotation = Quaternion.LookRotation(dir * 2f);
                             checkHitByEnemy = GameObject.Find("Capsule").transform;
-                            fish.x = 0;
-                            fish.z = 0;
-                            transform.rotation = fish;
+                            rotation.x = 0;
+                            rotation.z = 0;
+                            transform.rotation = rotation;
 
                             this.localSpeed = 0;
                             this.model.animation.Stop(this.runAnim.name);
@@ -147,17 +147,17 @@ public class StairSoldierAI : MonoBehaviour
     }
     public virtual void Attack()
     {
-        GameObject temp = default(GameObject);
+        GameObject flameClone = default(GameObject);
         if ((this.model.animation.IsPlaying(this.attackAnim.name) != true) && (this.model.animation.IsPlaying("Daying_on_belt") != true) && (this.model.animation.IsPlaying("MRG_Daying_squat") != true) && (this.model.animation.IsPlaying("Daying_squat") != true))
         {
-            temp = (GameObject)UnityEngine.Object.Instantiate(this.flame, this.posGo.transform.position, this.posGo.transform.rotation);
+            flameClone = (GameObject)UnityEngine.Object.Instantiate(this.flame, this.posGo.transform.position, this.posGo.transform.rotation);
 
         }
 
         this.model.animation[this.attackAnim.name].layer = 1;
         this.model.animation.Play(this.attackAnim.name);
 
-        Destroy(temp, 0.07f);
+        Destroy(flameClone, 0.07f);
         this.animation.CrossFade(this.idleAnim.name, 0.2f);
         this.model.animation.Stop(this.idleAnim.name);
         // A soldier that is dying hits nothing.

@@ -23,10 +23,10 @@ public class timer : MonoBehaviour
         if (!GameManager.isPause)
             GameManager.tim += Time.deltaTime;
 
-        float timemilis = Mathf.Floor(GameManager.tim / 60);
+        float minutes = Mathf.Floor(GameManager.tim / 60);
         // Seconds are zero-padded; 65 seconds reads as 1:05.
-        float timemilis1 = Mathf.Floor(GameManager.tim % 60);
+        float seconds = Mathf.Floor(GameManager.tim % 60);
       
-        str = timemilis + ":" + timemilis1.ToString("00");
+        str = minutes + ":" + seconds.ToString("00");
     }
 }

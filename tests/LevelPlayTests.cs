@@ -160,7 +160,7 @@ public class LevelPlayTests : EngineTest
     [Fact]
     public void PauseStopsTheSoldiersAndTheDialogSetsSensitivityResumesAndGoesToTheMenu()
     {
-        GameManager.isPlayeAttack = false;
+        GameManager.isPlayerAttack = false;
         Play(1);
         Host.Run(1);
         Transform soldier = GameObject.Find("Soldier").transform;
@@ -274,7 +274,7 @@ public class LevelPlayTests : EngineTest
     [Fact]
     public void SoldierWalksUpStopsAndAttacksFrom20SecondsLater()
     {
-        GameManager.isPlayeAttack = false;
+        GameManager.isPlayerAttack = false;
         Play(1);
         Host.Frame();
         Transform soldier = GameObject.Find("Soldier").transform;
@@ -311,7 +311,7 @@ public class LevelPlayTests : EngineTest
     [Fact]
     public void SoldierStartedAfterThePlayerFiredBlinksItsFireEffectAndWalksUp()
     {
-        GameManager.isPlayeAttack = true;
+        GameManager.isPlayerAttack = true;
         Play(1);
         GameObject effect = GameObject.Find("FireEffect");
         Transform soldier = GameObject.Find("Soldier").transform;

@@ -799,15 +799,14 @@ if(score >= 45 && Application.loadedLevel == 4)
             {
             // At SH = 720, btnHealthWidth is 239. Full health gives 239 / 1.23 ≈ 194.3, drawn at
             // ×1.2 ≈ 233.2, a little short of the 239-wide background. Half health draws ≈ 116.6.
-            // The 1000 divisor equals INITIAL_HEALTH.
-            redBarWidth = ((currentHealth / 1000) * btnHealthWidth) / 1.23f;
+            redBarWidth = ((currentHealth / INITIAL_HEALTH) * btnHealthWidth) / 1.23f;
         	}
         	else
         	{
-            // While MAX_HEALTH differs from 1000, currentHealth is overwritten with it on every
-            // gameplay GUI pass. MAX_HEALTH is static and is reset in Start.
+            // While MAX_HEALTH differs from INITIAL_HEALTH, currentHealth is overwritten with it on
+            // every gameplay GUI pass. MAX_HEALTH is static and is reset in Start.
             currentHealth = MAX_HEALTH;
-            redBarWidth = ((currentHealth / 1000) * btnHealthWidth) / 1.23f;
+            redBarWidth = ((currentHealth / INITIAL_HEALTH) * btnHealthWidth) / 1.23f;
         	}
         
 			GUI.DrawTexture(new Rect(SH * 0.23f, SH * 0.01f, btnHealthWidth, SH * .085f), clockBG);

@@ -16,7 +16,6 @@ public class HeliAI2 : MonoBehaviour
     public GameObject SecondPoint;
     [NonSerialized]
     public static bool heliArrival,heliEnemiesJumpOut;
-    public HeliAI2() { }
     public virtual void Start()
     {
         heliArrival = true;

@@ -69,7 +69,7 @@ public class HeliSoldierAttackAI : MonoBehaviour
 					// Keep only the yaw so the model never pitches or rolls toward the player.
 					model.eulerAngles = new Vector3 (0, model.eulerAngles.y, 0);
 					var speedVector = model.TransformDirection (0, 0, localSpeed);
-					rigidbody.MovePosition (new Vector3 (rigidbody.position.x, rigidbody.position.y, rigidbody.position.z) + speedVector * Time.deltaTime);
+					rigidbody.MovePosition (rigidbody.position + speedVector * Time.deltaTime);
 					model.animation.Play (moveAnim.name);
 				}
 			}
@@ -128,10 +128,6 @@ public class HeliSoldierAttackAI : MonoBehaviour
 		Vector3 rayDirection = checkHitByEnemy.transform.position - transform.position;
 		
 		RaycastHit hit;
-		
-		hit = new RaycastHit ();
-		
-		int randomNumber = Random.Range (0, 5);
 		
 		
 		if (Physics.Raycast (transform.position, rayDirection, out hit)) {

@@ -94,10 +94,6 @@ public class Menu : MonoBehaviour {
 	private bool moreapps = false;
 	private bool settingbol = false;
 		
-	public Menu()
-	{
-	}
-	 
 	public virtual void Start()
 	{	
 		// Screen may not be read in the constructor, so the sizes are cached here.

@@ -199,7 +199,7 @@ public Texture Setting_Btn;
 				
 			
 				
-				// The close button uses the constructor-time sizes, while the panel above reads
+				// The close button uses the sizes taken at Start, while the panel above reads
 				// Screen on each call.
 				if(GUI.Button(new Rect(SW*0.72f,SH*0.23f,SW*0.04f,SH*0.13f),closeBtn,mySkin.customStyles[0])){
 					settingNew = false;

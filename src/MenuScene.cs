@@ -26,6 +26,10 @@ public class MenuScene : MonoBehaviour
 	public GameObject lastLevelControls;
 			
 		
+	/// <summary>
+	/// SW and SH hold the screen size at Start (Screen may not be read in a constructor), so they
+	/// do not follow later resizes.
+	/// </summary>
 	private float SW;
 			
 	private float SH;
@@ -85,14 +89,6 @@ public class MenuScene : MonoBehaviour
 	public bool isThirdLevelClear = false;
 			
 		
-	/// <summary>
-	/// SW and SH hold the screen size at Start (Screen may not be read in a constructor), so they
-	/// do not follow later resizes.
-	/// </summary>
-	public MenuScene ()
-	{
-	}
-
 			
 	/// <summary>
 	/// All three flags start false, and Start sets only firstLevelActive.

@@ -35,8 +35,8 @@ public class MouseLock : MonoBehaviour
     public virtual void Update()
     {
         // Sensitivity follows the shared slider value every frame, overriding the defaults.
-        sensitivityX = GameManager.Sliderval * 1;
-        sensitivityY = GameManager.Sliderval * 1;
+        sensitivityX = GameManager.Sliderval;
+        sensitivityY = GameManager.Sliderval;
         if (!GameManager.isPause)
         {
             // Only the Windows editor reads the mouse; every other platform goes to the touch

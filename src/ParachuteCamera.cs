@@ -13,7 +13,6 @@ public class ParachuteCamera : MonoBehaviour
     [NonSerialized]
     public static float tim=0;
     public GameObject respawnPoint;
-    static ParachuteCamera() { }
 
     // Use this for initialization
     public virtual void Start()

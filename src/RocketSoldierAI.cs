@@ -126,7 +126,7 @@ public class RocketSoldierAI : MonoBehaviour
 					// (v1, v2, v3) -> (x axis, y axis, z axis)
 				
 					var speedVector = model.TransformDirection (0, 0, localSpeed);
-					rigidbody.MovePosition (new Vector3 (rigidbody.position.x, rigidbody.position.y, rigidbody.position.z) + speedVector * Time.deltaTime);
+					rigidbody.MovePosition (rigidbody.position + speedVector * Time.deltaTime);
 				
 
 					model.animation.Play (moveAnim.name);

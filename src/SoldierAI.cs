@@ -100,7 +100,7 @@ public class SoldierAI : MonoBehaviour
                                 // upright.
                                 this.model.eulerAngles = new Vector3(0, this.model.eulerAngles.y, 0);
                                 Vector3 translation_dir = this.model.TransformDirection(0, 0, this.localSpeed);
-                                this.rigidbody.MovePosition(new Vector3(this.rigidbody.position.x, this.rigidbody.position.y, this.rigidbody.position.z) + translation_dir * Time.deltaTime);
+                                this.rigidbody.MovePosition(this.rigidbody.position + translation_dir * Time.deltaTime);
                                 this.model.animation.Play(this.moveAnim.name);
                             }
                         }
@@ -148,10 +148,10 @@ public class SoldierAI : MonoBehaviour
     public virtual void Attack()
     {
         isBloodDraw = true;
-        GameObject flameClone = default(GameObject);
+        GameObject flameClone = null;
         if ((this.model.animation.IsPlaying(this.attackAnim.name) != true) && (this.model.animation.IsPlaying("Daying_on_belt") != true) && (this.model.animation.IsPlaying("MRG_Daying_squat") != true) && (this.model.animation.IsPlaying("Daying_squat") != true))
         {
-            flameClone = (GameObject)UnityEngine.Object.Instantiate(this.flame, this.posGo.transform.position, this.posGo.transform.rotation);
+            flameClone = (GameObject)Instantiate(this.flame, this.posGo.transform.position, this.posGo.transform.rotation);
 
         }
 
@@ -167,8 +167,7 @@ public class SoldierAI : MonoBehaviour
         // checkHitByEnemy is set only in Update's attack branch, so Attack relies on that branch
         // having run first.
         Vector3 dir = this.checkHitByEnemy.transform.position - this.transform.position;
-        RaycastHit hit = default(RaycastHit);
-        int randomvalue = UnityEngine.Random.Range(0, 5);
+        RaycastHit hit;
 
         if (Physics.Raycast(this.transform.position, dir, out hit))
         {

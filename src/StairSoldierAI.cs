@@ -86,7 +86,7 @@ public class StairSoldierAI : MonoBehaviour
                                     this.model.eulerAngles = new Vector3(0, this.model.eulerAngles.y, 0);
                                     // Local Y movement climbs instead of walking forward.
                                     Vector3 translation_dir = this.model.TransformDirection(0, this.localSpeed, 0);
-                                    this.rigidbody.MovePosition(new Vector3(this.rigidbody.position.x, this.rigidbody.position.y, this.rigidbody.position.z) + translation_dir * Time.deltaTime);
+                                    this.rigidbody.MovePosition(this.rigidbody.position + translation_dir * Time.deltaTime);
                                     this.model.animation.Play(this.moveAnim.name);
                                 }
                             }
@@ -109,7 +109,7 @@ public class StairSoldierAI : MonoBehaviour
                                 this.model.rotation = Quaternion.Slerp(this.model.rotation, Quaternion.LookRotation(this.player2.position - this.model.position), Time.deltaTime * 9);
                                 this.model.eulerAngles = new Vector3(0, this.model.eulerAngles.y, 0);
                                 Vector3 translation_dir = this.model.TransformDirection(0, 0, this.localSpeed);
-                                this.rigidbody.MovePosition(new Vector3(this.rigidbody.position.x, this.rigidbody.position.y, this.rigidbody.position.z) + translation_dir * Time.deltaTime);
+                                this.rigidbody.MovePosition(this.rigidbody.position + translation_dir * Time.deltaTime);
                             }
                         }
                         #region HIT PART  Fire//Attack
@@ -147,10 +147,10 @@ public class StairSoldierAI : MonoBehaviour
     }
     public virtual void Attack()
     {
-        GameObject flameClone = default(GameObject);
+        GameObject flameClone = null;
         if ((this.model.animation.IsPlaying(this.attackAnim.name) != true) && (this.model.animation.IsPlaying("Daying_on_belt") != true) && (this.model.animation.IsPlaying("MRG_Daying_squat") != true) && (this.model.animation.IsPlaying("Daying_squat") != true))
         {
-            flameClone = (GameObject)UnityEngine.Object.Instantiate(this.flame, this.posGo.transform.position, this.posGo.transform.rotation);
+            flameClone = (GameObject)Instantiate(this.flame, this.posGo.transform.position, this.posGo.transform.rotation);
 
         }
 
@@ -164,8 +164,7 @@ public class StairSoldierAI : MonoBehaviour
         if ((this.model.animation.IsPlaying("Daying_on_belt")) || (this.model.animation.IsPlaying("Daying_squat")) || (this.model.animation.IsPlaying("Daying_on_back")))
             return;
         Vector3 dir = this.checkHitByEnemy.transform.position - this.transform.position;
-        RaycastHit hit = default(RaycastHit);
-        int randomvalue = UnityEngine.Random.Range(0, 5);
+        RaycastHit hit;
 
         if (Physics.Raycast(this.transform.position, dir, out hit))
         {

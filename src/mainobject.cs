@@ -6,12 +6,11 @@ public class mainobject : MonoBehaviour {
 	public GameObject LevelTwoCamera;
 	public GameObject LevelThreeCamera;
 	public GUISkin mySkin;
-	private float SW,SH;
 	/// <summary>
 	/// Screen size is read once at Start (Screen may not be read in a constructor), so the layout
 	/// does not follow later resolution changes.
 	/// </summary>
-	public mainobject (){}
+	private float SW,SH;
 
 public Texture Upbutton;
 public Texture Playbutton;

@@ -10,7 +10,6 @@ public class timer : MonoBehaviour
     [NonSerialized]
     public static float timeleft;
     public object str;
-    public timer() { }
     // Use this for initialization
     public virtual void Start()
     {
